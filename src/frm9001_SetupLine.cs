@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DrawTools;
-using PaintDH.SetFileSystem;
-using PaintDH;
 
 namespace DrawTools
 {

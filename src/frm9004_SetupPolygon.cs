@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using B0000;
-using InsDocTools;
 
 namespace DrawTools
 {

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Pickers;
-using Pickers.UI;
-using Pickers.UI.Schema;
-using Pickers.UI.Types;
 using Com.Windows.Forms;
 
 namespace DrawTools
