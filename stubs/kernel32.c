@@ -164,18 +164,16 @@ int WritePrivateProfileString(const char *app, const char *key, const char *valu
 		free_lines(lines, count);
 		return 0;
 	}
-	for (int i = 0; i < count; i++) {
-		if (i == section_end && at < 0)
+	/* The key's line is written in place of the old one, else after the section's last key. */
+	int write_at = (at >= 0) ? at : section_end;
+	for (int i = 0; i <= count; i++) {
+		if (i == write_at)
 			fprintf(f, "%s=%s\n", key, value);
-		if (i == at)
-			fprintf(f, "%s=%s\n", key, value);
-		else
+		if (i < count && i != at)
 			fprintf(f, "%s\n", lines[i]);
 	}
-	if (at < 0 && section_end < 0)
+	if (write_at < 0)
 		fprintf(f, "[%s]\n%s=%s\n", app, key, value);
-	else if (at < 0 && section_end == count)
-		fprintf(f, "%s=%s\n", key, value);
 	free_lines(lines, count);
 	return fclose(f) == 0;
 }
