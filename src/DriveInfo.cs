@@ -681,8 +681,7 @@ namespace DrawTools
             public uint SerialNumberOffset;
             public DriveInfo.StorageBusType BusType;
             public uint RawPropertiesLength;
-            [MarshalAs(UnmanagedType.LPWStr)]
-            public string RawDeviceProperties;
+            public byte RawDeviceProperties;
         }
 
         private enum StoragePropertyID

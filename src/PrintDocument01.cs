@@ -242,6 +242,7 @@ namespace DrawTools {
                 e.Graphics.DrawImage(im, START_X, START_Y, NewSize_Width, NewSize_Height);
                 int im_width = im.Width;
                 int im_height = im.Height;
+                im.Dispose();
                 //=====================================
                 // DrawLine(Pen, Int32, Int32, Int32, Int32)	Draws a line connecting the two points specified by the coordinate pairs.
                 p_xs = 20;
@@ -447,6 +448,7 @@ namespace DrawTools {
                 e.Graphics.DrawImage(im, START_X, START_Y, NewSize_Width, NewSize_Height);
                 int im_width = im.Width;
                 int im_height = im.Height;
+                im.Dispose();
                 //=====================================
                 // DrawLine(Pen, Int32, Int32, Int32, Int32)	Draws a line connecting the two points specified by the coordinate pairs.
                 p_xs = 20;

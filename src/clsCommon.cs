@@ -116,16 +116,17 @@ namespace DrawTools
         /// </summary>
         public static void Get_Now_Date(double aAddDay)
         {
-            Now_DateYYStr = string.Format("{0:yyyy}", DateTime.Now.AddDays(aAddDay));
+            DateTime now = DateTime.Now.AddDays(aAddDay);
+            Now_DateYYStr = string.Format("{0:yyyy}", now);
             // The month text is parsed to int and back, which drops the leading zero (03 becomes
             // 3). The check below then pads it back to two digits, giving 03 again.
-            Now_DateMMStr = int.Parse(string.Format("{0:MM}", DateTime.Now.AddDays(aAddDay))).ToString().Trim();
+            Now_DateMMStr = int.Parse(string.Format("{0:MM}", now)).ToString().Trim();
             if (Now_DateMMStr.Length == 1)
             {
                 Now_DateMMStr = "0" + Now_DateMMStr;
             }
             // The day goes through the same parse-and-pad round trip, so day 7 ends as 07.
-            Now_DateDDStr = int.Parse(string.Format("{0:dd}", DateTime.Now.AddDays(aAddDay))).ToString().Trim();
+            Now_DateDDStr = int.Parse(string.Format("{0:dd}", now)).ToString().Trim();
             if (Now_DateDDStr.Length == 1)
             {
                 Now_DateDDStr = "0" + Now_DateDDStr;
@@ -272,10 +273,9 @@ namespace DrawTools
                 for (int i = 0; i < foundFiles.Length; i++)
                 {
                     matched = 0;
-                    // A file counts when its full path contains the extension in all upper or all
-                    // lower case anywhere after the first character. Mixed case such as .Csv does
-                    // not count.
-                    position = foundFiles[i].IndexOf(extension);
+                    // A file counts when its full path contains the extension in any case
+                    // anywhere after the first character, so .Csv counts as well.
+                    position = foundFiles[i].IndexOf(extension, StringComparison.OrdinalIgnoreCase);
                     if (position > 0)
                     {
                         matched = 1;
@@ -321,7 +321,7 @@ namespace DrawTools
                 for (int k = 0; k < foundFiles.Length; k++)
                 {
                     matched = 0;
-                    position = foundFiles[k].IndexOf(extension);
+                    position = foundFiles[k].IndexOf(extension, StringComparison.OrdinalIgnoreCase);
                     if (position > 0)
                     {
                         matched = 1;

@@ -85,7 +85,10 @@ namespace DrawTools
 
             try
             {
-                WritePrivateProfileString(DESEC_SDF, DESEC_KEY_PASSWD, aPasswd.Trim(), strPath + "\\" + INIFILE_NAME);
+                if (WritePrivateProfileString(DESEC_SDF, DESEC_KEY_PASSWD, aPasswd.Trim(), strPath + "\\" + INIFILE_NAME) == 0)
+                {
+                    throw new System.IO.IOException(INIFILE_NAME);
+                }
             }
             catch (Exception ex)
             {
@@ -167,9 +170,18 @@ namespace DrawTools
 
             try
             {
-                WritePrivateProfileString(DESEC_DAT, DESEC_DEF_BASIC_FILE, aBasicFile.Trim(), strPath + "\\" + INIFILE_NAME);
-                WritePrivateProfileString(DESEC_DAT, PRINT_INFO_NAME, aInfoName.Trim(), strPath + "\\" + INIFILE_NAME);
-                WritePrivateProfileString(DESEC_DAT, PRINT_INFOTEL_NAME, aInfoTel.Trim(), strPath + "\\" + INIFILE_NAME);
+                if (WritePrivateProfileString(DESEC_DAT, DESEC_DEF_BASIC_FILE, aBasicFile.Trim(), strPath + "\\" + INIFILE_NAME) == 0)
+                {
+                    throw new System.IO.IOException(INIFILE_NAME);
+                }
+                if (WritePrivateProfileString(DESEC_DAT, PRINT_INFO_NAME, aInfoName.Trim(), strPath + "\\" + INIFILE_NAME) == 0)
+                {
+                    throw new System.IO.IOException(INIFILE_NAME);
+                }
+                if (WritePrivateProfileString(DESEC_DAT, PRINT_INFOTEL_NAME, aInfoTel.Trim(), strPath + "\\" + INIFILE_NAME) == 0)
+                {
+                    throw new System.IO.IOException(INIFILE_NAME);
+                }
             }
             catch (Exception ex)
             {

@@ -256,5 +256,11 @@ namespace DrawTools
 			clsCommon.gForm_OkCancelFlag = false;
 			this.Close();
 		}
+
+		//線の太さ：「指定」の場合のみ数値入力可能
+		private void cmbLineWidth_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			this.nudWidth.Visible = (this.cmbLineWidth.Text.Trim() == "指定");
+		}
 	}
 }

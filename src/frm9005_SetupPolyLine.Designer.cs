@@ -165,6 +165,7 @@ namespace DrawTools
             this.cmbLineWidth.Name = "cmbLineWidth";
             this.cmbLineWidth.Size = new System.Drawing.Size(121, 20);
             this.cmbLineWidth.TabIndex = 9;
+            this.cmbLineWidth.SelectedIndexChanged += new System.EventHandler(this.cmbLineWidth_SelectedIndexChanged);
             // 
             // label3
             // 

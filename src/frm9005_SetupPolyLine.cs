@@ -468,6 +468,12 @@ namespace DrawTools
             this.Close();
         }
 
+        //線の太さ：「指定」の場合のみ数値入力可能
+        private void cmbLineWidth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            nudWidth.Visible = (cmbLineWidth.Text.Trim() == "指定");
+        }
+
         private void chkPatOnOff_CheckedChanged(object sender, EventArgs e)
         {
             try

@@ -58,6 +58,7 @@ namespace PaintDraw.Tests
             Find<ComboBox>(form, "cmbLineType").SelectedIndex = 4;
             Find<ColorPicker>(form, "colorPicker1").Value = Color.FromArgb(10, 20, 30);
             Find<ComboBox>(form, "cmbLineWidth").SelectedIndex = 5;
+            Assert.True(Find<NumericUpDown>(form, "nudWidth").Visible);
             Find<NumericUpDown>(form, "nudWidth").Value = 33;
             Find<ComboBox>(form, "cmbStartCap").SelectedIndex = 2;
             Find<ComboBox>(form, "cmbEndCap").SelectedIndex = 5;

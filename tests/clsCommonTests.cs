@@ -32,7 +32,7 @@ namespace PaintDraw.Tests
         {
             string lower = NewFile("a.csv");
             string upper = NewFile("b.CSV");
-            NewFile("CSVnotes.Csv");
+            string mixed = NewFile("CSVnotes.Csv");
             NewFile("c.txt");
             string[] files = new string[] { "held" };
             int count = 1;
@@ -41,15 +41,16 @@ namespace PaintDraw.Tests
             Assert.Equal(new[] { "held", lower }, files);
             Assert.Equal(2, count);
 
-            // 大文字の .CSV は数え、混ざった .Csv は数えない
+            // 大文字の .CSV も、混ざった .Csv も数える
             clsCommon.GetAllFiles(folder, "*CSV*", ref files, ref count);
-            Assert.Equal(new[] { "held", lower, upper }, files);
-            Assert.Equal(3, count);
+            Assert.Equal(new[] { "held", lower }, files.Take(2));
+            Assert.Equal(new[] { mixed, upper }, files.Skip(2).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(4, count);
 
             string[] before = files;
             clsCommon.GetAllFiles(folder, "*.bin", ref files, ref count);
             Assert.Same(before, files);
-            Assert.Equal(3, count);
+            Assert.Equal(4, count);
 
             files = new string[] { "" };
             count = 0;
