@@ -13,6 +13,11 @@ namespace DrawTools
 		[STAThread]
 		internal static int Main(string[] args)
 		{
+			if (args.Length == 0)
+			{
+				return Usage();
+			}
+
 			// 印刷の連絡先を設定ファイルから読込
 			string basicFile = "";
 			string infoName = "";
@@ -105,11 +110,6 @@ namespace DrawTools
 					clsCommon.SELECT_DRAWOBJECT = drawObject;
 					form.ShowDialog();
 				}
-			}
-
-			if (args.Length == 0)
-			{
-				return Usage();
 			}
 
 			// 最前面の図形から、設定画面で設定された値を出力
