@@ -67,7 +67,7 @@ namespace DrawTools
         /// </summary>
         private static uint CTL_CODE(uint DeviceType, uint Function, uint Method, uint Access)
         {
-            return (uint) ((((DeviceType << 0x10) | (Access << 14)) | (Function << 2)) | Method);
+            return (((DeviceType << 0x10) | (Access << 14)) | (Function << 2)) | Method;
         }
 
         /// <summary>

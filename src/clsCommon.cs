@@ -140,8 +140,8 @@ namespace DrawTools
         /// </summary>
         public static double To_HalfAjust(double dValue, int iDigits)
         {
-            double factor = Math.Pow(10.0, (double) iDigits);
-            return ((dValue <= 0.0) ? (Math.Ceiling((double) ((dValue * factor) - 0.5)) / factor) : (Math.Floor((double) ((dValue * factor) + 0.5)) / factor));
+            double factor = Math.Pow(10.0, iDigits);
+            return ((dValue <= 0.0) ? (Math.Ceiling((dValue * factor) - 0.5) / factor) : (Math.Floor((dValue * factor) + 0.5) / factor));
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace DrawTools
             DRAWAREA_ENDCAP = clsCommon.SELECT_DRAWOBJECT.PenEndCap;
             DRAWAREA_LINEJOIN = clsCommon.SELECT_DRAWOBJECT.PenLineJoin;
             DRAWAREA_FILLED = clsCommon.SELECT_DRAWOBJECT.Filled;
-            DRAWAREA_DRAWCURVETYPE = ((DrawPolyLine)(object)clsCommon.SELECT_DRAWOBJECT).DrawCurveType;
+            DRAWAREA_DRAWCURVETYPE = ((DrawPolyLine)clsCommon.SELECT_DRAWOBJECT).DrawCurveType;
 
             //実線・点線等の設定
             cmbLineType.Items.Clear();
@@ -446,7 +446,7 @@ namespace DrawTools
                 clsCommon.SELECT_DRAWOBJECT.PenStartCap = DRAWAREA_STARTCAP;
                 clsCommon.SELECT_DRAWOBJECT.PenEndCap = DRAWAREA_ENDCAP;
                 clsCommon.SELECT_DRAWOBJECT.PenLineJoin = DRAWAREA_LINEJOIN;
-                ((DrawPolyLine)(object)clsCommon.SELECT_DRAWOBJECT).DrawCurveType = DRAWAREA_DRAWCURVETYPE;
+                ((DrawPolyLine)clsCommon.SELECT_DRAWOBJECT).DrawCurveType = DRAWAREA_DRAWCURVETYPE;
             }
             catch (Exception ex)
             {
