@@ -31,9 +31,6 @@ namespace DrawTools
         private const uint GENERIC_WRITE = 0x40000000;
         private const uint FILE_ANY_ACCESS = 0;
         private const int FILE_DEVICE_FILE_SYSTEM = 9;
-        /// <summary>
-        /// Same value that Eject passes to DeviceIoControl.
-        /// </summary>
         private const int IOCTL_STORAGE_EJECT_MEDIA = 0x2d4808;
         private const uint FILE_FLAG_DELETE_ON_CLOSE = 0x4000000;
         private const int OPEN_EXISTING = 3;
@@ -206,12 +203,12 @@ namespace DrawTools
                 string lpFileName = @"\\.\" + this.drive.Substring(0, 1) + ":";
                 // Opens the device for read and write with no sharing, using open-existing
                 // disposition; another open handle on the drive can make this fail.
-                handle = new FileHandle(CreateFile(lpFileName, 0xc0000000, 0, 0, 3, 0, 0));
+                handle = new FileHandle(CreateFile(lpFileName, GENERIC_READ | GENERIC_WRITE, 0, 0, OPEN_EXISTING, 0, 0));
                 if (handle.IsValid)
                 {
                     // The return value of DeviceIoControl, not the byte count, is stored in
                     // lpbytesReturned.
-                    lpbytesReturned = DeviceIoControl(handle.Handle, 0x2d4808, 0, 0, 0, 0, ref lpbytesReturned, IntPtr.Zero);
+                    lpbytesReturned = DeviceIoControl(handle.Handle, IOCTL_STORAGE_EJECT_MEDIA, 0, 0, 0, 0, ref lpbytesReturned, IntPtr.Zero);
                 }
             }
             catch (Exception exception)
@@ -340,10 +337,10 @@ namespace DrawTools
                 try
                 {
                     string lpFileName = @"\\.\" + this.drive.Substring(0, 1) + ":";
-                    // Builds 0x90028 from device type 9, which matches FILE_DEVICE_FILE_SYSTEM,
-                    // and function 10, with no buffers.
-                    uint ioControlCode = CTL_CODE(9, 10, 0, 0);
-                    handle = new FileHandle(CreateFile(lpFileName, 0x80000000, 3, 0, 3, 0, 0));
+                    // Builds 0x90028 from FILE_DEVICE_FILE_SYSTEM (9) and function 10, with no
+                    // buffers.
+                    uint ioControlCode = CTL_CODE(FILE_DEVICE_FILE_SYSTEM, 10, METHOD_BUFFERED, FILE_ANY_ACCESS);
+                    handle = new FileHandle(CreateFile(lpFileName, GENERIC_READ, FILE_SHARE_READ_WRITE, 0, OPEN_EXISTING, 0, 0));
                     if (handle.IsValid)
                     {
                         lpBytesReturned = DeviceIoControl(handle.Handle, ioControlCode, 0, 0, 0, 0, ref lpBytesReturned, IntPtr.Zero);
@@ -418,7 +415,7 @@ namespace DrawTools
                 uint DeviceType = 0x2d;
                 uint Function = 0x500;
                 // Builds 0x2D1400 from device type 0x2D and function 0x500.
-                uint ioControlCode = CTL_CODE(DeviceType, Function, 0, 0);
+                uint ioControlCode = CTL_CODE(DeviceType, Function, METHOD_BUFFERED, FILE_ANY_ACCESS);
                 if (this.IsFixed)
                 {
                     FileHandle handle = null;
@@ -437,7 +434,7 @@ namespace DrawTools
                         StorageDeviceDescriptor lpOutBuffer = new StorageDeviceDescriptor {
                             Size = (uint) Marshal.SizeOf(typeof(StorageDeviceDescriptor))
                         };
-                        handle = new FileHandle(CreateFile(lpFileName, 0x80000000, 3, 0, 3, 0, 0));
+                        handle = new FileHandle(CreateFile(lpFileName, GENERIC_READ, FILE_SHARE_READ_WRITE, 0, OPEN_EXISTING, 0, 0));
                         if (handle.IsValid)
                         {
                             result = DeviceIoControl(handle.Handle, ioControlCode, ref lpInBuffer, Marshal.SizeOf(lpInBuffer.GetType()), ref lpOutBuffer, lpOutBuffer.Size, ref lpbytesReturned, IntPtr.Zero);
@@ -512,7 +509,7 @@ namespace DrawTools
             {
                 if (!this.CheckCDMounted)
                 {
-                    return "CDROM/Removeable Disk NOT READY";
+                    return CDNOTReady;
                 }
                 // Both buffers hold 260 characters, and their Capacity is passed as the size, so
                 // longer names are not returned.
@@ -580,7 +577,7 @@ namespace DrawTools
             {
                 if (!this.CheckCDMounted)
                 {
-                    return "CDROM/Removeable Disk NOT READY";
+                    return CDNOTReady;
                 }
                 StringBuilder volNameBuffer = new StringBuilder(260);
                 StringBuilder fileSystemName = new StringBuilder(260);
