@@ -118,9 +118,8 @@ namespace DrawTools
                 serialText = serial.ToString().Trim().PadRight(8, '8');
                 serialText = serialText.Substring(0, 8);
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
                 serialText = "88888888";
             }
             return serialText;
@@ -211,9 +210,8 @@ namespace DrawTools
                     lpbytesReturned = DeviceIoControl(handle.Handle, IOCTL_STORAGE_EJECT_MEDIA, 0, 0, 0, 0, ref lpbytesReturned, IntPtr.Zero);
                 }
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
             }
             finally
             {
@@ -270,9 +268,8 @@ namespace DrawTools
                             freeSpace = lpFreeBytesAvailable;
                         }
                     }
-                    catch (Exception exception)
+                    catch (Exception)
                     {
-                        string message = exception.Message;
                         freeSpace = 0L;
                     }
                 }
@@ -346,9 +343,8 @@ namespace DrawTools
                         lpBytesReturned = DeviceIoControl(handle.Handle, ioControlCode, 0, 0, 0, 0, ref lpBytesReturned, IntPtr.Zero);
                     }
                 }
-                catch (Exception exception)
+                catch (Exception)
                 {
-                    string message = exception.Message;
                 }
                 finally
                 {
@@ -446,9 +442,8 @@ namespace DrawTools
                             busType = lpOutBuffer.BusType;
                         }
                     }
-                    catch (Exception exception)
+                    catch (Exception)
                     {
-                        string message = exception.Message;
                     }
                     finally
                     {
@@ -482,9 +477,8 @@ namespace DrawTools
                             totalSpace = lpTotalNumberOfBytes;
                         }
                     }
-                    catch (Exception exception)
+                    catch (Exception)
                     {
-                        string message = exception.Message;
                         totalSpace = 0L;
                     }
                 }

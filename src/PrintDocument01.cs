@@ -197,10 +197,6 @@ namespace DrawTools {
                 strFormat2.Alignment = StringAlignment.Center;
                 strFormat2.LineAlignment = StringAlignment.Center;
 
-                string strDATE;
-                strDATE = (string.Format("{0:yyyy年MM月dd日}", clsCommon.PRINT_DATE)).Trim();
-
-                RectangleF prt_rectF; // 印刷位置格納用
                 int p_xs = 0;
                 int p_ys = 0;
                 int p_xe = 0;
@@ -240,8 +236,6 @@ namespace DrawTools {
                 // the image is stretched to NewSize_Width by NewSize_Height millimetres whatever
                 // its pixel size.
                 e.Graphics.DrawImage(im, START_X, START_Y, NewSize_Width, NewSize_Height);
-                int im_width = im.Width;
-                int im_height = im.Height;
                 im.Dispose();
                 //=====================================
                 // DrawLine(Pen, Int32, Int32, Int32, Int32)	Draws a line connecting the two points specified by the coordinate pairs.
@@ -378,11 +372,10 @@ namespace DrawTools {
                 // Title starts at x 170 in the footer band, in a box 420 mm wide.
                 e.Graphics.DrawString(strTempLocalPath, PrnFont18, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
             }
-            catch (Exception p_error)
+            catch (Exception)
             {
                 // Any exception ends the drawing where it occurred; what was already drawn stays
                 // on the page and the print job carries on.
-                int p_line = p_error.Message.Length;
             }
         }
         /// <summary>
@@ -418,10 +411,6 @@ namespace DrawTools {
                 strFormat2.Alignment = StringAlignment.Center;
                 strFormat2.LineAlignment = StringAlignment.Center;
 
-                string strDATE;
-                strDATE = (string.Format("{0:yyyy年MM月dd日}", clsCommon.PRINT_DATE)).Trim();
-
-                RectangleF prt_rectF; // 印刷位置格納用
                 int p_xs = 0;
                 int p_ys = 0;
                 int p_xe = 0;
@@ -446,8 +435,6 @@ namespace DrawTools {
                 // 印刷 - 2017/08/11
                 e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 e.Graphics.DrawImage(im, START_X, START_Y, NewSize_Width, NewSize_Height);
-                int im_width = im.Width;
-                int im_height = im.Height;
                 im.Dispose();
                 //=====================================
                 // DrawLine(Pen, Int32, Int32, Int32, Int32)	Draws a line connecting the two points specified by the coordinate pairs.
@@ -574,11 +561,10 @@ namespace DrawTools {
                 // Title starts at x 100 here rather than 170, in 16 point.
                 e.Graphics.DrawString(strTempLocalPath, PrnFont16, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
             }
-            catch (Exception p_error)
+            catch (Exception)
             {
                 // As in the A3 routine, an exception stops drawing at that point without failing
                 // the job.
-                int p_line = p_error.Message.Length;
             }
         }
         ///<summary>
@@ -617,9 +603,8 @@ namespace DrawTools {
                 string aaa = "AAA";
                 e.Graphics.DrawString(aaa, PrnFont7, Brushes.Black, rectF, strFormat);
             }
-            catch (Exception p_error)
+            catch (Exception)
             {
-                int p_line = p_error.Message.Length;
             }
         }
 

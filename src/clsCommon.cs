@@ -163,11 +163,9 @@ namespace DrawTools
                 }
                 return 0;
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                // The message is read and then discarded; any exception, including one from a null
-                // aProcName, yields -1.
-                string message = exception.Message;
+                // Any exception, including one from a null aProcName, yields -1.
                 return -1;
             }
         }
@@ -189,9 +187,8 @@ namespace DrawTools
                 }
                 return 0;
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
                 return -1;
             }
         }
@@ -206,9 +203,8 @@ namespace DrawTools
             {
                 Process.GetProcessById(aProcId).Kill();
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
                 return -1;
             }
             return 0;
@@ -300,8 +296,7 @@ namespace DrawTools
                 // matchCount. Existing entries are copied to the front, and new matches are
                 // written from slot aCnt, so aCnt should equal files.Length. With files = { "" }
                 // and aCnt 0, the blank slot is copied and then overwritten by the first match.
-                string[] initial = new string[] { "" };
-                string[] merged = initial;
+                string[] merged = new string[] { "" };
                 Array.Resize<string>(ref merged, aCnt + matchCount);
                 try
                 {
@@ -311,9 +306,8 @@ namespace DrawTools
                         Application.DoEvents();
                     }
                 }
-                catch (Exception exception)
+                catch (Exception)
                 {
-                    string message = exception.Message;
                 }
                 // This second pass repeats the test from the counting pass to place the matches.
                 // Both tests must stay identical, or the resized length and the number of writes
@@ -407,9 +401,8 @@ namespace DrawTools
                 }
                 return true;
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
                 return false;
             }
         }

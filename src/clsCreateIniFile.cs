@@ -63,9 +63,8 @@ namespace DrawTools
                 returnString = returnString.Replace(Convert.ToChar(0), ' ');
                 aPasswd = returnString.Trim();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErrMsg = ex.Message;
                 retNum = -1;
                 MessageBox.Show("File error '-290':" + Environment.NewLine + "It failed in reading .ini file.", "File read error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -90,9 +89,8 @@ namespace DrawTools
                     throw new System.IO.IOException(INIFILE_NAME);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErrMsg = ex.Message;
                 retNum = -1;
                 MessageBox.Show("File error '-291':" + Environment.NewLine + "It failed in writing .ini file.", "File write error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -148,9 +146,8 @@ namespace DrawTools
                 returnString = returnString.Replace(Convert.ToChar(0), ' ');
                 aInfoTel = returnString.Trim();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErrMsg = ex.Message;
                 retNum = -1;
                 MessageBox.Show("File error '-292':" + Environment.NewLine + "It failed in reading .ini file.", "File read error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -183,9 +180,8 @@ namespace DrawTools
                     throw new System.IO.IOException(INIFILE_NAME);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErrMsg = ex.Message;
                 retNum = -1;
                 MessageBox.Show("File error '-293':" + Environment.NewLine + "It failed in writing .ini file.", "File write error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
