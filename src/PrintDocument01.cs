@@ -268,26 +268,26 @@ namespace DrawTools {
                 // Left edge at x 9, closing the rectangle.
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 //
-                int p_garantiSize = 10;
+                int p_HeaderSize = 10;
                 p_xs = 20;
-                p_ys = 10 + p_garantiSize;
+                p_ys = 10 + p_HeaderSize;
                 p_xe = xPaperWidth - 20;
-                p_ye = 10 + p_garantiSize;
+                p_ye = 10 + p_HeaderSize;
                 // Header band line at y 10 + 10 = 20, leaving a 10 mm strip at the top for the
                 // tenant name and creation date.
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
 
                 // Height of the footer band: its line sits at y 297 - 5 - 10 = 282, giving a 10 mm
                 // strip above the bottom edge.
-                int p_EOLSize = 10;
+                int p_FooterSize = 10;
                 p_xs = 20;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = xPaperWidth - 20;
-                p_ye = yPaperWidth - 5 - p_EOLSize;
+                p_ye = yPaperWidth - 5 - p_FooterSize;
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 //--------------------------------------
                 // 社名
-                string strTempLocalPath = "";
+                string strPrintText = "";
                 p_xs = 12;
                 p_ys = 11;
                 p_xe = 100;
@@ -303,7 +303,7 @@ namespace DrawTools {
                 p_xs = xPaperWidth - 20 - 80;
                 p_ys = 10;
                 p_xe = xPaperWidth - 20 - 80;
-                p_ye = 10 + p_garantiSize;
+                p_ye = 10 + p_HeaderSize;
                 // Header divider at 440 - 100 = 340, drawn at x 329, separating the tenant name
                 // from the creation date.
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
@@ -312,12 +312,12 @@ namespace DrawTools {
                 p_ys = 13;
                 p_xe = 80;
                 p_ye = p_ys + 18;
-                strTempLocalPath = "作成日付 : " + strDATE4;
+                strPrintText = "作成日付 : " + strDATE4;
                 // The date box starts at x 332, just right of that divider, and is 80 mm wide.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont12, Brushes.Black, new RectangleF(p_xs, p_ys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont12, Brushes.Black, new RectangleF(p_xs, p_ys, p_xe, p_ye));
                 // 確認
                 p_xs = xPaperWidth - 20 - 50;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = xPaperWidth - 20 - 50;
                 p_ye = yPaperWidth - 5;
                 // Footer divider at 440 - 70 = 370, drawn at x 359, marking off the box that holds
@@ -326,51 +326,51 @@ namespace DrawTools {
                 //
                 //
                 p_xs = xPaperWidth - 20 - 56;
-                p_ys = yPaperWidth - 5 - p_EOLSize + 2;
+                p_ys = yPaperWidth - 5 - p_FooterSize + 2;
                 p_xe = 80;
                 p_ye = p_ys + 10;
                 p_dxs = p_xs;
                 p_dys = p_ys - 0.5f;
-                strTempLocalPath =  clsCommon.PRINT_INFO_NAME;
+                strPrintText =  clsCommon.PRINT_INFO_NAME;
                 // Info name sits in the upper part of that box at (364, 283.5); the phone text
                 // below uses y 287.5, so the two 9-point lines stack inside the 10 mm footer.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont9, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont9, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
                 p_xs = xPaperWidth - 20 - 47; // ;
-                p_ys = yPaperWidth - 5 - p_EOLSize + 6; // ;
+                p_ys = yPaperWidth - 5 - p_FooterSize + 6; // ;
                 p_xe = 80;
                 p_ye = p_ys + 10;
                 p_dxs = p_xs;
                 p_dys = p_ys - 0.5f;
-                strTempLocalPath =  clsCommon.PRINT_INFOTEL_NAME;		// 2018/03/06
-                e.Graphics.DrawString(strTempLocalPath, PrnFont9, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                strPrintText =  clsCommon.PRINT_INFOTEL_NAME;		// 2018/03/06
+                e.Graphics.DrawString(strPrintText, PrnFont9, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
                 //
                 p_xs = 50;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = 50;
                 p_ye = yPaperWidth - 5;
                 // Footer divider at x 39 separating the floor name cell on the left from the
                 // title.
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 p_xs = 17;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = 50;
                 p_ye = yPaperWidth - 5 - 2;
                 p_dxs = p_xs;
                 p_dys = p_ys + 0.5f;
-                strTempLocalPath = clsCommon.FLOOR_NAME;
+                strPrintText = clsCommon.FLOOR_NAME;
                 // Floor name starts at x 17, between the left edge at 9 and the divider at 39; its
                 // box height comes from p_ye, 290.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont24, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont24, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
                 //
                 p_xs = 170;
-                p_ys = yPaperWidth - 5 - p_EOLSize + 1;
+                p_ys = yPaperWidth - 5 - p_FooterSize + 1;
                 p_xe = xPaperWidth - 20;
                 p_ye = yPaperWidth - 5;
                 p_dxs = p_xs;
                 p_dys = p_ys + 0.5f;
-                strTempLocalPath = clsCommon.PRINT_TITLE;
+                strPrintText = clsCommon.PRINT_TITLE;
                 // Title starts at x 170 in the footer band, in a box 420 mm wide.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont18, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont18, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
             }
             catch (Exception)
             {
@@ -465,23 +465,23 @@ namespace DrawTools {
                 p_ye = yPaperWidth - 5;
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 //
-                int p_garantiSize = 05;
+                int p_HeaderSize = 05;
                 p_xs = 20;
-                p_ys = 10 + p_garantiSize;
+                p_ys = 10 + p_HeaderSize;
                 p_xe = xPaperWidth - 20;
-                p_ye = 10 + p_garantiSize;
+                p_ye = 10 + p_HeaderSize;
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
 
-                int p_EOLSize = 10;
+                int p_FooterSize = 10;
                 p_xs = 20;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = xPaperWidth - 20;
-                p_ye = yPaperWidth - 5 - p_EOLSize;
+                p_ye = yPaperWidth - 5 - p_FooterSize;
                 // Footer line at y 210 - 15 = 195, leaving a 10 mm band as on A3.
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 //--------------------------------------
                 // 社名
-                string strTempLocalPath = "";
+                string strPrintText = "";
                 p_xs = 12;
                 p_ys = 11;
                 p_xe = 100;
@@ -495,7 +495,7 @@ namespace DrawTools {
                 p_xs = xPaperWidth - 20 - 50;
                 p_ys = 10;
                 p_xe = xPaperWidth - 20 - 50;
-                p_ye = 10 + p_garantiSize;
+                p_ye = 10 + p_HeaderSize;
                 // Header divider at 317 - 70 = 247, drawn at x 236.
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 //
@@ -503,13 +503,13 @@ namespace DrawTools {
                 p_ys = 11;
                 p_xe = 80;
                 p_ye = p_ys + 9;
-                strTempLocalPath = "作成日付 : " + strDATE4;
+                strPrintText = "作成日付 : " + strDATE4;
                 // Date text at x 237, just right of that divider, in a box 80 by 20 mm.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont8, Brushes.Black, new RectangleF(p_xs, p_ys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont8, Brushes.Black, new RectangleF(p_xs, p_ys, p_xe, p_ye));
 
                 // 確認
                 p_xs = xPaperWidth - 20 - 50;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = xPaperWidth - 20 - 50;
                 p_ye = yPaperWidth - 5;
                 // Footer divider at the same x 236, bounding the info box on its left.
@@ -517,49 +517,49 @@ namespace DrawTools {
                 //
                 //
                 p_xs = xPaperWidth - 20 - 56;
-                p_ys = yPaperWidth - 5 - p_EOLSize + 2;
+                p_ys = yPaperWidth - 5 - p_FooterSize + 2;
                 p_xe = 80;
                 p_ye = p_ys + 10;
                 p_dxs = p_xs;
                 p_dys = p_ys - 0.5f;
-                strTempLocalPath = clsCommon.PRINT_INFO_NAME;
+                strPrintText = clsCommon.PRINT_INFO_NAME;
                 // Info name at (241, 196.5) and phone at (250, 200.5) below it, both 8 point,
                 // stacked in the 10 mm footer.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont8, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont8, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
                 p_xs = xPaperWidth - 20 - 47; // ;
-                p_ys = yPaperWidth - 5 - p_EOLSize + 6; // ;
+                p_ys = yPaperWidth - 5 - p_FooterSize + 6; // ;
                 p_xe = 80;
                 p_ye = p_ys + 10;
                 p_dxs = p_xs;
                 p_dys = p_ys - 0.5f;
-                strTempLocalPath = clsCommon.PRINT_INFOTEL_NAME;					// 2018/03/06
-                e.Graphics.DrawString(strTempLocalPath, PrnFont8, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                strPrintText = clsCommon.PRINT_INFOTEL_NAME;					// 2018/03/06
+                e.Graphics.DrawString(strPrintText, PrnFont8, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
                 //
                 p_xs = 50;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = 50;
                 p_ye = yPaperWidth - 5;
                 e.Graphics.DrawLine(PrnPen, p_xs - 15 + 4, p_ys, p_xe - 15 + 4, p_ye);
                 p_xs = 17;
-                p_ys = yPaperWidth - 5 - p_EOLSize;
+                p_ys = yPaperWidth - 5 - p_FooterSize;
                 p_xe = 50;
                 p_ye = yPaperWidth - 5 - 2;
                 p_dxs = p_xs;
                 p_dys = p_ys + 0.5f;
-                strTempLocalPath = clsCommon.FLOOR_NAME;
+                strPrintText = clsCommon.FLOOR_NAME;
                 // Floor name keeps 24 point in the footer cell left of the divider at x 39, as on
                 // A3.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont24, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont24, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
                 //
                 p_xs = 100;
-                p_ys = yPaperWidth - 5 - p_EOLSize + 1;
+                p_ys = yPaperWidth - 5 - p_FooterSize + 1;
                 p_xe = xPaperWidth - 20;
                 p_ye = yPaperWidth - 5;
                 p_dxs = p_xs;
                 p_dys = p_ys + 0.5f;
-                strTempLocalPath = clsCommon.PRINT_TITLE;
+                strPrintText = clsCommon.PRINT_TITLE;
                 // Title starts at x 100 here rather than 170, in 16 point.
-                e.Graphics.DrawString(strTempLocalPath, PrnFont16, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
+                e.Graphics.DrawString(strPrintText, PrnFont16, Brushes.Black, new RectangleF(p_dxs, p_dys, p_xe, p_ye));
             }
             catch (Exception)
             {

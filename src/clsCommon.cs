@@ -40,12 +40,12 @@ namespace DrawTools
         }
 
         /// <summary>
-        /// Despite its name, aName is used as the new extension: a path ending in a.bmp with aName
-        /// "png" becomes a.png, and a null aName removes the extension.
+        /// Changes the extension: a path ending in a.bmp with aExtension "png" becomes a.png, and
+        /// a null aExtension removes the extension.
         /// </summary>
-        public static string Change_Name(string aPath, string aName)
+        public static string Change_Name(string aPath, string aExtension)
         {
-            return Path.ChangeExtension(aPath, aName);
+            return Path.ChangeExtension(aPath, aExtension);
         }
 
         public static string Get_Directory_Name(string aPath)

@@ -43,7 +43,7 @@ namespace DrawTools
         public static int ReadIniPassword_Key(ref string aPasswd)
         {
             // 文字列格納用
-            StringBuilder strBulder = null;
+            StringBuilder strBuilder = null;
 
             int retNum = 0;
 
@@ -57,9 +57,9 @@ namespace DrawTools
                 // 取得した文字列格納用
                 string returnString = "";
 
-                strBulder = new StringBuilder(BUFF_LEN);
-                GetPrivateProfileString(DESEC_SDF, DESEC_KEY_PASSWD, "", strBulder, Convert.ToUInt32(strBulder.Capacity), strPath + "\\" + INIFILE_NAME);
-                returnString = strBulder.ToString();
+                strBuilder = new StringBuilder(BUFF_LEN);
+                GetPrivateProfileString(DESEC_SDF, DESEC_KEY_PASSWD, "", strBuilder, Convert.ToUInt32(strBuilder.Capacity), strPath + "\\" + INIFILE_NAME);
+                returnString = strBuilder.ToString();
                 returnString = returnString.Replace(Convert.ToChar(0), ' ');
                 aPasswd = returnString.Trim();
             }
@@ -104,7 +104,7 @@ namespace DrawTools
         public static int ReadIniData_Key(ref string aBasicFile, ref string aInfoName, ref string aInfoTel)
         {
             // 文字列格納用
-            StringBuilder strBulder = null;
+            StringBuilder strBuilder = null;
 
             int retNum = 0;
 
@@ -122,27 +122,27 @@ namespace DrawTools
                 // ****************************************
                 // 基本ファイル
                 // ****************************************
-                strBulder = new StringBuilder(BUFF_LEN);
-                GetPrivateProfileString(DESEC_DAT, DESEC_DEF_BASIC_FILE, "C:\\", strBulder, Convert.ToUInt32(strBulder.Capacity), strPath + "\\" + INIFILE_NAME);
-                returnString = strBulder.ToString();
+                strBuilder = new StringBuilder(BUFF_LEN);
+                GetPrivateProfileString(DESEC_DAT, DESEC_DEF_BASIC_FILE, "C:\\", strBuilder, Convert.ToUInt32(strBuilder.Capacity), strPath + "\\" + INIFILE_NAME);
+                returnString = strBuilder.ToString();
                 returnString = returnString.Replace(Convert.ToChar(0), ' ');
                 aBasicFile = returnString.Trim();
 
                 // ************************************
                 // 連絡先名
                 // ************************************
-                strBulder = new StringBuilder(BUFF_LEN);
-                GetPrivateProfileString(DESEC_DAT, PRINT_INFO_NAME, "防災センター", strBulder, Convert.ToUInt32(strBulder.Capacity), strPath + "\\" + INIFILE_NAME);
-                returnString = strBulder.ToString();
+                strBuilder = new StringBuilder(BUFF_LEN);
+                GetPrivateProfileString(DESEC_DAT, PRINT_INFO_NAME, "防災センター", strBuilder, Convert.ToUInt32(strBuilder.Capacity), strPath + "\\" + INIFILE_NAME);
+                returnString = strBuilder.ToString();
                 returnString = returnString.Replace(Convert.ToChar(0), ' ');
                 aInfoName = returnString.Trim();
 
                 // ************************************
                 // 連絡先電話番号
                 // ************************************
-                strBulder = new StringBuilder(BUFF_LEN);
-                GetPrivateProfileString(DESEC_DAT, PRINT_INFOTEL_NAME, "000-000-00000", strBulder, Convert.ToUInt32(strBulder.Capacity), strPath + "\\" + INIFILE_NAME);
-                returnString = strBulder.ToString();
+                strBuilder = new StringBuilder(BUFF_LEN);
+                GetPrivateProfileString(DESEC_DAT, PRINT_INFOTEL_NAME, "000-000-00000", strBuilder, Convert.ToUInt32(strBuilder.Capacity), strPath + "\\" + INIFILE_NAME);
+                returnString = strBuilder.ToString();
                 returnString = returnString.Replace(Convert.ToChar(0), ' ');
                 aInfoTel = returnString.Trim();
             }
