@@ -118,8 +118,9 @@ namespace DrawTools
                 serialText = serial.ToString().Trim().PadRight(8, '8');
                 serialText = serialText.Substring(0, 8);
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                string message = exception.Message;
                 serialText = "88888888";
             }
             return serialText;
